@@ -1,0 +1,10 @@
+using UnityEngine;
+
+
+class AmbientParticleSettings
+{
+    public float minSize;
+    public float maxSize;
+    public float minEmission;
+    public float maxEmission;
+}

@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class ExampleManager : MonoBehaviour
+{
+
+    public virtual void Main()
+    {
+    }
+}
