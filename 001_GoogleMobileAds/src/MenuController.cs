@@ -650,8 +650,16 @@ public class MenuController : MonoBehaviour
     {
         PlaySound.instance.PlayButtonSound();
 
-        if (PlayerPrefs.GetInt("RemoveAds") == 0)
+        if (PlayerPrefs.GetInt("RemoveAds") != 0)
         {
+            Store.Instance.Purchase(productId, delegate
+            {
+                PlayerPrefs.SetInt("RemoveAds", 0);
+                PlayerPrefs.Save();
+                GameController.isAdshow = false;
+                remove_ad_btn.SetActive(false);
+                AdsManager.Instance.hideBanner();
+            });
         }
     }
 

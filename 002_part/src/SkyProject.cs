@@ -743,3 +743,20 @@ public class splashScreen
 
 
 }
+
+public enum modeOfTheFog
+{
+    Exp2
+}
+
+[Serializable]
+public class SkyProject : MonoBehaviour
+{
+    public static bool rainlight;
+    public weather Weather;
+
+    public virtual void Update()
+    {
+        Weather.RainSettings.rain.SetActive(Weather.weatherInGame && Weather.RainSettings.rainInGame && rainlight);
+    }
+}
