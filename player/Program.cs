@@ -46,7 +46,7 @@ static class Program
 				case "touch": Host.Touch(Number(words[1]), Number(words[2])); return true;
 				case "release": Host.Release(); return true;
 				case "key": Host.Press(Enum.Parse<KeyCode>(rest)); Host.Step(); return true;
-				case "gamepad": Host.SetJoysticks(rest == "none" ? new string[0] : new[] { rest }); return true;
+				case "gamepad": if (rest == "none") Host.UnplugJoysticks(); else Host.PlugJoystick(rest); return true;
 				case "axis": Host.SetAxis(name, Number(value)); return true;
 				case "button": Host.SetButton(name, value == "1"); return true;
 				case "slider": GameObject.Find(name).GetComponent<Slider>().value = Number(value); return true;

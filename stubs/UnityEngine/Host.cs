@@ -55,7 +55,9 @@ namespace UnityEngine
 		public static void Release() { Input.pointerDown = false; }
 		public static void SetAxis(string name, float value) { Input.axes[name] = value; }
 		public static void SetButton(string name, bool down) { if (down) Input.buttons.Add(name); else Input.buttons.Remove(name); }
-		public static void SetJoysticks(params string[] names) { Input.joysticks = names; }
+		public static void PlugJoystick(string name) { Input.joysticks = new[] { name }; }
+		// As Unity does, a joystick once plugged in stays listed, with an empty name.
+		public static void UnplugJoysticks() { Input.joysticks = Input.joysticks.Select(n => "").ToArray(); }
 
 		public static void ApplicationPause(bool paused)
 		{
