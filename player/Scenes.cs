@@ -237,8 +237,8 @@ public static class Scenes
 		menu.GamePadBtnTick = Make("GamepadTick", d);
 		Click("TouchBtn", d, menu.TouchPadBtnClick);
 		menu.TouchPadBtnTick = Make("TouchTick", d);
-		menu.useAimAsGyroCheck = Click("GyroAimOnBtn", d, menu.UseAimAsGyroCheckBtn).gameObject;
-		menu.useAimAsGyroUnCheck = Click("GyroAimOffBtn", d, menu.UseAimAsGyroUnCheckBtn).gameObject;
+		menu.useAimAsGyroCheck = Click("GyroAimCheckedBtn", d, menu.UseAimAsGyroCheckBtn).gameObject;
+		menu.useAimAsGyroUnCheck = Click("GyroAimUncheckedBtn", d, menu.UseAimAsGyroUnCheckBtn).gameObject;
 		menu.aimSensTxt = Label("AimSensitivityTxt", d, "AIM SENSITIVITY").gameObject;
 		menu.useGyroAsAimTxt = Label("UseGyroAsAimTxt", d, "USE GYRO AS AIM").gameObject;
 		menu.sensSlider = Make("SensSlider", d);
@@ -280,7 +280,7 @@ public static class Scenes
 		{
 			int level = i + 1;
 			locks.buttons[i] = Click("Level" + level + "Btn", pages[i / 5], () => menu.levelBtnClicked(level));
-			locks.lockSprite[i] = Make("Level" + level + "Lock", locks.buttons[i].transform);
+			locks.lockSprite[i] = Make("Level" + level + "Lock", locks.buttons[i].transform, i != 0);
 			locks.lockSprite[i].AddComponent<Image>();
 		}
 	}

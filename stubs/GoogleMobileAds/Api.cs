@@ -35,9 +35,9 @@ namespace GoogleMobileAds.Api
 	public class RewardBasedVideoAd
 	{
 		public static readonly RewardBasedVideoAd Instance = new RewardBasedVideoAd();
-		string adUnitId;
+		static string adUnitId;
 
-		public void LoadAd(AdRequest request, string adUnitId) { this.adUnitId = adUnitId; Debug.Log("[ads] rewarded video " + adUnitId + " loaded"); }
+		public void LoadAd(AdRequest request, string id) { adUnitId = id; Debug.Log("[ads] rewarded video " + adUnitId + " loaded"); }
 		public bool IsLoaded() { return adUnitId != null; }
 		public void Show() { Debug.Log("[ads] rewarded video " + adUnitId + " shown"); }
 	}
