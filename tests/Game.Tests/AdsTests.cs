@@ -5,25 +5,19 @@ using Xunit;
 // adInitialize's calls through AdsManager to the ad networks' stand-ins.
 public class AdsTests : EngineTest
 {
-	static void AdScene()
+	// The splash scene holds adInitialize.
+	static void LoadSplash()
 	{
-		adInitialize ads = new GameObject("Ads").AddComponent<adInitialize>();
-		SetField(ads, "BannerId", "B");
-		SetField(ads, "InterstitialId", "I");
-		SetField(ads, "unityid", "U");
-		SetField(ads, "heyzappid", "H");
-		SetField(ads, "admobRewardedVideo", "R");
-		ads.smallNativeID = "S";
-		ads.mediumNativeID = "M";
-		ads.largeNativeID = "L";
-		ads.largeNativePosition = AdPosition.Center;
+		Scenes.Register();
+		Application.LoadLevel(0);
+		Host.Step();
 	}
 
 	[Fact]
 	public void EachPublicCallShowsOrHidesTheAdItNames()
 	{
 		Time.timeScale = 0;
-		LoadScene(AdScene);
+		LoadSplash();
 		Assert.Equal(1, Time.timeScale);
 		adInitialize ads = Object.FindObjectOfType<adInitialize>();
 		log.Clear();
@@ -45,22 +39,22 @@ public class AdsTests : EngineTest
 		ads.showTestSuite();
 		Assert.Equal(new[]
 		{
-			"[ads] banner B (320x50, TopLeft) shown",
-			"[ads] banner B (320x50, TopLeft) hidden",
-			"[ads] native ad S (280x80, Top) shown",
-			"[ads] native ad M (280x132, Top) shown",
-			"[ads] native ad L (280x250, Center) shown",
-			"[ads] native ad S (280x80, Top) hidden",
-			"[ads] native ad M (280x132, Top) hidden",
-			"[ads] native ad L (280x250, Center) hidden",
+			"[ads] banner banner-unit (320x50, TopLeft) shown",
+			"[ads] banner banner-unit (320x50, TopLeft) hidden",
+			"[ads] native ad small-native-unit (280x80, Bottom) shown",
+			"[ads] native ad medium-native-unit (280x132, Bottom) shown",
+			"[ads] native ad large-native-unit (280x250, Center) shown",
+			"[ads] native ad small-native-unit (280x80, Bottom) hidden",
+			"[ads] native ad medium-native-unit (280x132, Bottom) hidden",
+			"[ads] native ad large-native-unit (280x250, Center) hidden",
 			"hide large native ad",
-			"[ads] interstitial I shown",
-			"[ads] interstitial I loaded",
-			"[ads] interstitial I closed",
-			"[ads] interstitial I loaded",
-			"[ads] rewarded video R loaded",
-			"[ads] rewarded video R shown",
-			"[ads] Unity Ads U video shown",
+			"[ads] interstitial interstitial-unit shown",
+			"[ads] interstitial interstitial-unit loaded",
+			"[ads] interstitial interstitial-unit closed",
+			"[ads] interstitial interstitial-unit loaded",
+			"[ads] rewarded video rewarded-video-unit loaded",
+			"[ads] rewarded video rewarded-video-unit shown",
+			"[ads] Unity Ads unity-game-id video shown",
 			"[ads] Heyzap interstitial shown",
 			"[ads] mediation test suite shown",
 		}, log);
@@ -69,16 +63,14 @@ public class AdsTests : EngineTest
 	[Fact]
 	public void AdsAreSetUpOnceARunAndTheBannerStaysHidden()
 	{
-		BuildList(1, AdScene);
+		LoadSplash();
 		Application.LoadLevel(0);
 		Host.Step();
-		Application.LoadLevel(0);
-		Host.Step();
-		Assert.Equal(1, Count("[ads] banner B (320x50, TopLeft) loaded"));
-		Assert.Equal(1, Count("[ads] banner B (320x50, TopLeft) hidden"));
-		Assert.Equal(1, Count("[ads] Unity Ads U initialized"));
-		Assert.Equal(1, Count("[ads] Heyzap H started"));
-		Assert.Equal(1, Count("[ads] native ad L (280x250, Center) hidden"));
+		Assert.Equal(1, Count("[ads] banner banner-unit (320x50, TopLeft) loaded"));
+		Assert.Equal(1, Count("[ads] banner banner-unit (320x50, TopLeft) hidden"));
+		Assert.Equal(1, Count("[ads] Unity Ads unity-game-id initialized"));
+		Assert.Equal(1, Count("[ads] Heyzap heyzap-publisher-id started"));
+		Assert.Equal(1, Count("[ads] native ad large-native-unit (280x250, Center) hidden"));
 	}
 
 	[Fact]

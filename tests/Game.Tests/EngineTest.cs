@@ -46,11 +46,6 @@ public abstract class EngineTest : IDisposable
 		button.onClick.Invoke();
 	}
 
-	protected static void SetField(object target, string field, object value)
-	{
-		target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-	}
-
 	// Fills the build list with scenes: the given builders, then empty ones up to count.
 	protected static void BuildList(int count, params Action[] builders)
 	{
