@@ -280,7 +280,7 @@ public static class Scenes
 		{
 			int level = i + 1;
 			locks.buttons[i] = Click("Level" + level + "Btn", pages[i / 5], () => menu.levelBtnClicked(level));
-			locks.lockSprite[i] = Make("Level" + level + "Lock", locks.buttons[i].transform, i != 0);
+			locks.lockSprite[i] = Make("Level" + level + "Lock", locks.buttons[i].transform, false);
 			locks.lockSprite[i].AddComponent<Image>();
 		}
 	}

@@ -16,7 +16,7 @@ namespace UnityEngine
 		public static int frameCount { get { return frame; } }
 	}
 
-	public enum KeyCode { None, Escape, P, Space, Return }
+	public enum KeyCode { Escape, P }
 
 	public static class Input
 	{

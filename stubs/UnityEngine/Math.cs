@@ -129,8 +129,6 @@ namespace UnityEngine
 		internal static System.Random generator = new System.Random(0);
 
 		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
-
-		public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
 	}
 }
 
