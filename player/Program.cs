@@ -83,7 +83,7 @@ static class Program
 	static void Print(string message, string stackTrace, LogType type)
 	{
 		int[] streak;
-		if (streaks.TryGetValue(message, out streak) && streak[0] >= Time.frameCount - 1)
+		if (streaks.TryGetValue(message, out streak) && streak[0] == Time.frameCount - 1)
 		{
 			streak[0] = Time.frameCount;
 			streak[1]++;

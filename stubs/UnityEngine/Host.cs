@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -128,9 +127,14 @@ namespace UnityEngine
 			try { return m.Invoke(b, m.GetParameters().Length == 0 ? null : new object[] { arg }); }
 			catch (TargetInvocationException e)
 			{
-				Application.Log(e.InnerException.GetType().Name + ": " + e.InnerException.Message + "\n" + e.InnerException.StackTrace, LogType.Exception);
+				LogException(e.InnerException);
 				return null;
 			}
+		}
+
+		static void LogException(Exception e)
+		{
+			Application.Log(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace, LogType.Exception);
 		}
 
 		internal static void Wake(Behaviour b)
@@ -186,7 +190,7 @@ namespace UnityEngine
 		{
 			bool more;
 			try { more = r.body.MoveNext(); }
-			catch (Exception e) { routines.Remove(r); ExceptionDispatchInfo.Capture(e).Throw(); return; }
+			catch (Exception e) { routines.Remove(r); LogException(e); return; }
 			if (!more) { routines.Remove(r); return; }
 			WaitForSeconds wait = r.body.Current as WaitForSeconds;
 			r.frame = Time.frame + 1;
