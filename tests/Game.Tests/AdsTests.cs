@@ -19,7 +19,7 @@ public class AdsTests : EngineTest
 		Time.timeScale = 0;
 		LoadSplash();
 		Assert.Equal(1, Time.timeScale);
-		adInitialize ads = Object.FindObjectOfType<adInitialize>();
+		adInitialize ads = ((adInitialize)Object.FindObjectOfType(typeof(adInitialize)));
 		log.Clear();
 
 		ads.showAdmobBanner();

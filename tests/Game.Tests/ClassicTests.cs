@@ -89,7 +89,7 @@ public class ClassicTests : EngineTest
 		DummyTarget.score = 130;
 		Host.Wait(30.1f);
 
-		FireButtonScript level = Object.FindObjectOfType<FireButtonScript>();
+		FireButtonScript level = ((FireButtonScript)Object.FindObjectOfType(typeof(FireButtonScript)));
 		Assert.Equal(3, level.gamestate);
 		Assert.Equal(1, PlayerPrefs.GetInt("L2"));
 		Assert.Equal("Score : 130", Find("Level").GetComponent<GUIText>().text);
@@ -108,7 +108,7 @@ public class ClassicTests : EngineTest
 		Application.LoadLevel(2);
 		Host.Step();
 		Host.Step();
-		FireButtonScript level = Object.FindObjectOfType<FireButtonScript>();
+		FireButtonScript level = ((FireButtonScript)Object.FindObjectOfType(typeof(FireButtonScript)));
 
 		Host.Tap(1150, 60);
 		Assert.Equal(1, level.gamestate);
@@ -168,7 +168,7 @@ public class ClassicTests : EngineTest
 		DummyTarget.score = score;
 		Host.Wait(30.1f);
 		Assert.Equal(unlocked, PlayerPrefs.GetInt("L2"));
-		Assert.Equal(gamestate, Object.FindObjectOfType<FireButtonScript>().gamestate);
+		Assert.Equal(gamestate, ((FireButtonScript)Object.FindObjectOfType(typeof(FireButtonScript))).gamestate);
 	}
 
 	[Fact]

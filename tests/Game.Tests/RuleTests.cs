@@ -95,7 +95,7 @@ public class RuleTests : EngineTest
 		Host.Step();
 		for (int level = 6; level <= 10; level++) Assert.Equal(level > unlocked, Active("Level" + level + "Lock"));
 		for (int level = 1; level <= 10; level++)
-			Assert.Equal(level == unlocked ? 0.5f : 1f, Object.FindObjectOfType<lockUnlockLevels>().buttons[level - 1].image.color.a);
+			Assert.Equal(level == unlocked ? 0.5f : 1f, ((lockUnlockLevels)Object.FindObjectOfType(typeof(lockUnlockLevels))).buttons[level - 1].image.color.a);
 	}
 
 	[Fact]
