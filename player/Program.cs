@@ -65,6 +65,7 @@ static class Program
 		Button button = g ? g.GetComponent<Button>() : null;
 		if (button == null || !button.interactable) return false;
 		button.onClick.Invoke();
+		Host.Step();
 		return true;
 	}
 

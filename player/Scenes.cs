@@ -79,7 +79,7 @@ public static class Scenes
 	static void AllInOne()
 	{
 		GameController game = Make("GameController").AddComponent<GameController>();
-		MenuController menu = Make("MenuController").AddComponent<MenuController>();
+		MenuController menu = Make("Canvas_Menu").AddComponent<MenuController>();
 
 		GameObject sound = Make("Music");
 		game.audioSource = sound.AddComponent<AudioSource>();
@@ -202,7 +202,7 @@ public static class Scenes
 
 	static void MenuCanvas(GameController game, MenuController menu)
 	{
-		GameObject canvas = Make("Canvas_Menu");
+		GameObject canvas = menu.gameObject;
 		canvas.AddComponent<Canvas>();
 		Transform c = canvas.transform;
 		game.canvas_menu = canvas;

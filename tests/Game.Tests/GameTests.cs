@@ -264,6 +264,7 @@ public class GameTests : EngineTest
 		Assert.False(Find("WeaponModel0").GetComponent<MeshRenderer>().enabled);
 		Host.PlugJoystick("Pad");
 		PlayerPrefs.SetInt("touchControl", 0);
+		PlayerPrefs.SetInt("GamePadActive", 1);
 		Host.Step();
 		Host.Step();
 		Assert.False(Active("ZoomBtn"));
@@ -304,6 +305,7 @@ public class GameTests : EngineTest
 
 		Host.PlugJoystick("Pad");
 		PlayerPrefs.SetInt("touchControl", 0);
+		PlayerPrefs.SetInt("GamePadActive", 1);
 		Host.Step();
 		Vector3 facing = player.forward;
 		Host.SetAxis("3rd axis", -1);
@@ -443,6 +445,7 @@ public class GameTests : EngineTest
 		Assert.True(Active("LoadingPanel"));
 		Host.Wait(2);
 		Assert.True(Active("SelectControlDialog"));
+		Assert.False(Active("QuitDialog"));
 		Assert.False(Active("Player"));
 
 		Click("OKBtn");
