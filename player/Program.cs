@@ -10,11 +10,13 @@ static class Program
 {
 	// A line logged frame after frame is printed once; its count follows the command.
 	static readonly Dictionary<string, int[]> streaks = new Dictionary<string, int[]>();
+	const string PrefsFile = "playerprefs.txt";
 
 	static void Main()
 	{
 		Application.logMessageReceived += Print;
 		Scenes.Register();
+		Host.KeepPrefsIn(PrefsFile);
 		Application.LoadLevel(0);
 		Host.Step();
 		string line;
@@ -28,6 +30,7 @@ static class Program
 				Console.WriteLine("? " + line.Trim() + " (see README.md for the commands)");
 			Flush();
 		}
+		PlayerPrefs.Save();
 	}
 
 	static float Number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }

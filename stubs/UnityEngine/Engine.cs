@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine's static services: time, input, prefs, application, log, GUI.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -39,6 +41,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		internal static readonly SortedDictionary<string, object> values = new SortedDictionary<string, object>();
+		internal static string file;
 
 		public static int GetInt(string key, int defaultValue = 0) { object v; return values.TryGetValue(key, out v) && v is int i ? i : defaultValue; }
 		public static void SetInt(string key, int value) { values[key] = value; }
@@ -46,7 +49,10 @@ namespace UnityEngine
 		public static void SetFloat(string key, float value) { values[key] = value; }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteAll() { values.Clear(); }
-		public static void Save() { }
+		public static void Save()
+		{
+			if (file != null) System.IO.File.WriteAllLines(file, values.Select(v => v.Key + "\t" + v.Value.GetType().Name + "\t" + Convert.ToString(v.Value, CultureInfo.InvariantCulture)));
+		}
 	}
 
 	public enum LogType { Error, Assert, Warning, Log, Exception }

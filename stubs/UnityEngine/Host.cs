@@ -3,6 +3,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 
@@ -34,6 +36,18 @@ namespace UnityEngine
 		public static void Prefab(GameObject gameObject) { gameObject.asset = true; }
 
 		public static IEnumerable<KeyValuePair<string, object>> Prefs { get { return PlayerPrefs.values; } }
+
+		// The device's prefs: read from this file now, written to it by PlayerPrefs.Save.
+		public static void KeepPrefsIn(string path)
+		{
+			PlayerPrefs.file = path;
+			if (!File.Exists(path)) return;
+			foreach (string line in File.ReadAllLines(path))
+			{
+				string[] pref = line.Split('\t', 3);
+				PlayerPrefs.values[pref[0]] = Convert.ChangeType(pref[2], Type.GetType("System." + pref[1]), CultureInfo.InvariantCulture);
+			}
+		}
 
 		public static void Reset()
 		{
