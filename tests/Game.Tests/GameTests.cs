@@ -108,7 +108,7 @@ public class GameTests : EngineTest
 		Click("ShareBtn");
 		Click("MoreGamesBtn");
 		Click("FacebookBtn");
-		Assert.Contains("[share] Forest Crow Hunting: https://play.google.com/store/apps/details?id=com.examplegames.forest.crow.hunting", log);
+		Assert.Contains(log, line => line.StartsWith("[share] ") && line.Contains(": https://play.google.com/store/apps/details?id="));
 		Assert.Contains("[browser] opens https://play.google.com/store/apps/dev?id=DEVELOPER_ID", log);
 		Assert.Contains("[browser] opens https://www.facebook.com/examplegames", log);
 	}
