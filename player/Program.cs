@@ -10,13 +10,12 @@ static class Program
 {
 	// A line logged frame after frame is printed once; its count follows the command.
 	static readonly Dictionary<string, int[]> streaks = new Dictionary<string, int[]>();
-	const string PrefsFile = "playerprefs.txt";
 
 	static void Main()
 	{
 		Application.logMessageReceived += Print;
 		Scenes.Register();
-		Host.KeepPrefsIn(PrefsFile);
+		Host.KeepPrefsIn("playerprefs.txt");
 		Application.LoadLevel(0);
 		Host.Step();
 		string line;
