@@ -41,7 +41,7 @@ public class FireButtonScript : MonoBehaviour {
 		// Reaching 1000 ends the run at once and loads scene 2, whatever level is being played.
 		if(score>=1000){
                        
-			score=0;
+			score=DummyTarget.score=0;
 			gamestate=0;
 			print ("Score value is:" +score);
 			Application.LoadLevel(2);
@@ -64,6 +64,7 @@ public class FireButtonScript : MonoBehaviour {
 				isAddShown = true;
 			}
 			if(GUI.Button(new Rect(Screen.width*0.2f, Screen.height*0.55f, Screen.width/6, Screen.height/4), resume ,"resume")){
+				CancelInvoke("timeScaleZero");
 				Time.timeScale=1;
 				gamestate=0;
 				isAddShown = false;
@@ -186,7 +187,7 @@ public class FireButtonScript : MonoBehaviour {
 
 
 
-        // The pass needs more than 120, 140, 190 or 1000 points for levels 0 to 3. Any other
+        // The pass needs more than 120, 140, 190 or 190 points for levels 0 to 3. Any other
         // level, or a lower score, ends in game over.
         if (levelTemp == 0 && score > 120)
         { Time.timeScale = 0; gamestate = 3; }
@@ -194,7 +195,7 @@ public class FireButtonScript : MonoBehaviour {
         { Time.timeScale = 0; gamestate = 3; }
         else if (levelTemp == 2 && score > 190)
         { Time.timeScale = 0; gamestate = 3; }
-        else if (levelTemp == 3 && score > 1000)
+        else if (levelTemp == 3 && score > 190)
         { Time.timeScale = 0; gamestate = 3; }
 
         else

@@ -431,7 +431,7 @@ public class GameController : MonoBehaviour {
 	}
 
 	Material randomSkyBox(){
-		return skyBox [UnityEngine.Random.Range (0, skyBox.Length - 1)];
+		return skyBox [UnityEngine.Random.Range (0, skyBox.Length)];
 	}
 
 	void crowSoundOnPlay(){

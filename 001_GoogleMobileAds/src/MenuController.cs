@@ -231,8 +231,8 @@ public class MenuController : MonoBehaviour
                 aimSensTxt.GetComponent<Text>().color = clr;
                 useGyroAsAimTxt.GetComponent<Text>().color = clr;
 
-                useAimAsGyroCheck.GetComponent<Button>().interactable = true;
-                useAimAsGyroUnCheck.GetComponent<Button>().interactable = true;
+                useAimAsGyroCheck.GetComponent<Button>().interactable = SystemInfo.supportsGyroscope;
+                useAimAsGyroUnCheck.GetComponent<Button>().interactable = SystemInfo.supportsGyroscope;
                 if (PlayerPrefs.GetInt("useGyroAsAimGamePad") == 0)
                 {
                     clr.a = 255.0f / 255.0f;

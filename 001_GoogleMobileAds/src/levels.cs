@@ -105,15 +105,15 @@ public class levels : MonoBehaviour {
             {
             }
         //level5
-        if (levelcount >= 5)
+        if (levelcount >= 4)
         {
             if (GUI.Button(new Rect(Screen.width * 0.13F, Screen.height * 0.65F, Screen.width * 0.1667F, Screen.height * 0.2F), level5, "level5"))
             {
                 DummyTarget.score = 0;
-                FireButtonScript.levelTemp = 1;
+                FireButtonScript.levelTemp = 4;
                 hideADs();
                 Load();
-                Application.LoadLevel(2);
+                Application.LoadLevel(6);
             }
         }
         else
@@ -122,15 +122,15 @@ public class levels : MonoBehaviour {
             }
 
         //level6
-        if (levelcount >= 6)
+        if (levelcount >= 5)
         {
             if (GUI.Button(new Rect(Screen.width * 0.33F, Screen.height * 0.65F, Screen.width * 0.1667F, Screen.height * 0.2F), level6, "level6"))
             {
                 DummyTarget.score = 0;
-                FireButtonScript.levelTemp = 1;
+                FireButtonScript.levelTemp = 5;
                 hideADs();
                 Load();
-                Application.LoadLevel(2);
+                Application.LoadLevel(7);
             }
         }
         else
@@ -138,34 +138,34 @@ public class levels : MonoBehaviour {
             {
             }
         //level7
-        if (levelcount >= 7)
+        if (levelcount >= 6)
         {
-            if (GUI.Button(new Rect(Screen.width * 0.53F, Screen.height * 0.65F, Screen.width * 0.1667F, Screen.height * 0.2F), level3, "level3"))
+            if (GUI.Button(new Rect(Screen.width * 0.53F, Screen.height * 0.65F, Screen.width * 0.1667F, Screen.height * 0.2F), level7, "level7"))
             {
                 DummyTarget.score = 0;
-                FireButtonScript.levelTemp = 2;
+                FireButtonScript.levelTemp = 6;
                 hideADs();
                 Load();
-                Application.LoadLevel(2);
+                Application.LoadLevel(8);
             }
         }
         else
-            if (GUI.Button(new Rect(Screen.width * 0.53F, Screen.height * 0.65F, Screen.width * 0.1667F, Screen.height * 0.2F), locked, "level3"))
+            if (GUI.Button(new Rect(Screen.width * 0.53F, Screen.height * 0.65F, Screen.width * 0.1667F, Screen.height * 0.2F), locked, "level7"))
             {
             }
 
         //level8
 
-        if (levelcount >= 8)
+        if (levelcount >= 7)
         {
 
             if (GUI.Button(new Rect(Screen.width * 0.73F, Screen.height * 0.65F, Screen.width * 0.1667F, Screen.height * 0.2F), level8, "level8"))
             {
                 DummyTarget.score = 0;
-                FireButtonScript.levelTemp = 3;
+                FireButtonScript.levelTemp = 7;
                 hideADs();
                 Load();
-                Application.LoadLevel(5);
+                Application.LoadLevel(9);
             }
         }
         else

@@ -173,8 +173,8 @@ namespace UnityEngine
 
 	public static class SystemInfo
 	{
-		// This machine has no gyroscope.
-		public static bool supportsGyroscope { get { return false; } }
+		// This machine has no gyroscope; a test may give the device one through Host.
+		public static bool supportsGyroscope { get { return Host.Gyroscope; } }
 	}
 
 	public enum AndroidActivityIndicatorStyle { Large }

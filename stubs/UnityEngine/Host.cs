@@ -58,7 +58,7 @@ namespace UnityEngine
 			Input.pointerDown = false; tap = null;
 			PlayerPrefs.values.Clear(); RenderSettings.skybox = null; GUI.skin = null; Screen.sleepTimeout = 0;
 			Application.targetFrameRate = -1; Application.ClearLogHandlers();
-			Random.generator = new System.Random(0); Quitted = false;
+			Random.generator = new System.Random(0); Quitted = false; Gyroscope = false;
 		}
 
 		// Input for the next frame.
@@ -68,6 +68,7 @@ namespace UnityEngine
 		public static void Release() { Input.pointerDown = false; }
 		public static void SetAxis(string name, float value) { Input.axes[name] = value; }
 		public static void SetButton(string name, bool down) { if (down) Input.buttons.Add(name); else Input.buttons.Remove(name); }
+		public static bool Gyroscope;
 		public static void PlugJoystick(string name) { Input.joysticks = new[] { name }; }
 		// As Unity does, a joystick once plugged in stays listed, with an empty name.
 		public static void UnplugJoysticks() { Input.joysticks = Input.joysticks.Select(n => "").ToArray(); }

@@ -69,6 +69,25 @@ public class ClassicTests : EngineTest
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
+	// Level n needs "L2" at n-1 and loads scene n+1 with levelTemp n-1, as Next Level does.
+	[Theory]
+	[InlineData(250, 5)]
+	[InlineData(500, 6)]
+	[InlineData(750, 7)]
+	[InlineData(1000, 8)]
+	public void ClassicLevelSelectSecondRowLoadsItsOwnLevel(int x, int level)
+	{
+		PlayerPrefs.SetInt("L2", level - 1);
+		BuildList(level + 2, () => { }, () => new GameObject("Levels").AddComponent<levels>());
+		Application.LoadLevel(1);
+		Host.Step();
+		Host.Step();
+
+		Host.Tap(x, 540);
+		Assert.Equal(level + 1, Application.loadedLevel);
+		Assert.Equal(level - 1, FireButtonScript.levelTemp);
+	}
+
 	static void Level()
 	{
 		GameObject best = new GameObject("Best");
@@ -139,13 +158,16 @@ public class ClassicTests : EngineTest
 	[Fact]
 	public void ClassicLevelAtAThousandPointsLoadsSceneTwo()
 	{
-		BuildList(6, () => { }, () => { }, () => { }, Level);
+		BuildList(6, () => { }, () => { }, Level, Level);
 		Application.LoadLevel(3);
 		Host.Step();
 		DummyTarget.score = 1000;
 		Host.Step();
 		Host.Step();
 		Assert.Equal(2, Application.loadedLevel);
+		Host.Step();
+		Host.Step();
+		Assert.Equal(1, Count("[scene] Scene2 loaded"));
 	}
 
 	// levelcount (the saved "L2"), level played, score: the unlock saved and the end state.
@@ -156,7 +178,7 @@ public class ClassicTests : EngineTest
 	[InlineData(1, 0, 200, 1, 3)]
 	[InlineData(2, 2, 191, 3, 3)]
 	[InlineData(2, 2, 190, 2, 2)]
-	[InlineData(3, 3, 500, 4, 2)]
+	[InlineData(3, 3, 500, 4, 3)]
 	[InlineData(5, 5, 300, 4, 2)]
 	public void ClassicLevelTimerPassesFailsAndUnlocks(int levelcount, int levelTemp, int score, int unlocked, int gamestate)
 	{

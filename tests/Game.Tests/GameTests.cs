@@ -116,6 +116,7 @@ public class GameTests : EngineTest
 	[Fact]
 	public void P06_ControlDialogPicksTouchOrGamepadGyroAndSensitivity()
 	{
+		Host.Gyroscope = true;
 		StartGame();
 		Click("PlayBtn");
 		Host.Step();
