@@ -11,7 +11,7 @@ public class DummyTarget : MonoBehaviour {
 	public static int noOfDeath ;
 	public static int TotalNoOfCrow = 0;
 	public bool isDead ;
-	private int chk02 = 0;
+	private int deathCounted = 0;
 	public static int gameend = 0;
 	public bool flyBird;
 	public bool MoveWhenHit;
@@ -58,13 +58,13 @@ public class DummyTarget : MonoBehaviour {
 						GetComponent<Animation> ().Stop ("idle3");
 						GetComponent<Animation> ().Play ("groundedDeath");
 					}
-					// chk02 makes the +25 score and the kill count happen once per bird, even if
+					// deathCounted makes the +25 score and the kill count happen once per bird, even if
 					// the bird is hit again.
-					if(chk02==0)
+					if(deathCounted==0)
 					{
 						score += 25;
 						noOfDeath++;
-						chk02 = 1;
+						deathCounted = 1;
 						GameObject.Find ("Text_killed").GetComponent<Text> ().text = noOfDeath + " / " + TotalNoOfCrow;
 					}
 					Invoke("DestroyBird",10f);

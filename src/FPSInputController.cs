@@ -75,7 +75,7 @@ public class FPSInputController : MonoBehaviour
 			float  thirdAxis=Input.GetAxisRaw("3rd axis")   * PlayerPrefs.GetFloat("sensvalue");
 			float  fourthAxis=Input.GetAxisRaw("4th axis")  * PlayerPrefs.GetFloat("sensvalue");
 			float  fifthAxis=Input.GetAxisRaw("5th axis");
-			float  sisithAxis=Input.GetAxisRaw("6th axis");
+			float  sixthAxis=Input.GetAxisRaw("6th axis");
 			
 			// While the gyro aims, stick aim is not applied.
 			if (PlayerPrefs.GetInt ("useGyroAsAimGamePad")==0) 

@@ -395,11 +395,10 @@ public class GameController : MonoBehaviour {
 
 
 		player.SetActive (true);
-		bool isRelativeValue = false;
-		Gun.Zooming = isRelativeValue;
-		GamePlayBtnHandler.isComplete = isRelativeValue;
-		GamePlayBtnHandler.isFail = isRelativeValue;
-		GamePlayBtnHandler.isPause = isRelativeValue;
+		Gun.Zooming = false;
+		GamePlayBtnHandler.isComplete = false;
+		GamePlayBtnHandler.isFail = false;
+		GamePlayBtnHandler.isPause = false;
 		GamePlayBtnHandler.isRectWork = true;
 		
 		env_3_camera.SetActive (false);

@@ -36,7 +36,7 @@ public class GamePlayBtnHandler : MonoBehaviour
     public static float TotalTimeGiven;
     bool showAd_once = true;
 
-    private int timer2;
+    private int secondsLeft;
     private string timeshow;
     private bool timeLow = false;
     bool isComp = false;
@@ -137,7 +137,7 @@ public class GamePlayBtnHandler : MonoBehaviour
         if (TotalTimeGiven >= 0)
         {
             TotalTimeGiven -= Time.deltaTime;
-            timer2 = (int)(TotalTimeGiven);
+            secondsLeft = (int)(TotalTimeGiven);
             if (TotalTimeGiven < 12)
             {
                 if (!timeLow)
@@ -152,7 +152,7 @@ public class GamePlayBtnHandler : MonoBehaviour
             }
         }
         int sec = (int)(TotalTimeGiven % 60 == 60 ? 0 : TotalTimeGiven % 60);
-        int min = (int)(timer2 / 60);
+        int min = secondsLeft / 60;
         timeshow = string.Format("{0:00}:{1:00}", min, sec);
         timeText.text = "" + timeshow;
         if (TotalTimeGiven < .01)
@@ -212,7 +212,7 @@ public class GamePlayBtnHandler : MonoBehaviour
         isRectWork = false;
         PlaySound.PauseBgMusic();
         Invoke("timescale_zero", 0.2f);
-     if (PlayerPrefs.GetInt ("RemoveAds") != (int)0) {
+     if (PlayerPrefs.GetInt ("RemoveAds") != 0) {
 			show_banner ();
 			AdsManager.Instance.PauseAD ();
 			StartCoroutine ("ad_delay");
@@ -236,7 +236,7 @@ public class GamePlayBtnHandler : MonoBehaviour
         showAd_once = true;
 		GameController.instance.loading_menu();
 		
-		if (PlayerPrefs.GetInt ("RemoveAds") != (int)0) {
+		if (PlayerPrefs.GetInt ("RemoveAds") != 0) {
 			hide_mediation ();
 			hide_banner ();
 		}
@@ -255,7 +255,7 @@ public class GamePlayBtnHandler : MonoBehaviour
       
 		GameController.instance.MenuWindow();
 
-		if (PlayerPrefs.GetInt ("RemoveAds") != (int)0) {
+		if (PlayerPrefs.GetInt ("RemoveAds") != 0) {
 			hide_mediation ();
 			hide_banner ();
 		}
@@ -352,7 +352,7 @@ public class GamePlayBtnHandler : MonoBehaviour
         isRectWork = false;
         isFail = true;
         PlaySound.PauseBgMusic();
-		if (PlayerPrefs.GetInt ("RemoveAds") != (int)0) {
+		if (PlayerPrefs.GetInt ("RemoveAds") != 0) {
 			show_banner ();
 			AdsManager.Instance.LevelFailAd ();
 		}
@@ -370,7 +370,7 @@ public class GamePlayBtnHandler : MonoBehaviour
 			completePanel.SetActive (true);
 			isComplete = true;
 
-			if (PlayerPrefs.GetInt ("RemoveAds") != (int)0) {
+			if (PlayerPrefs.GetInt ("RemoveAds") != 0) {
 				show_banner ();
 				AdsManager.Instance.LevelCompleteAD ();
 			}
