@@ -9,7 +9,7 @@ class PaidStore : Store
 	public override void Purchase(string productId, Action purchased) { purchased(); }
 }
 
-// The game's jobs, P1 to P17, driven through the player's scenes as its commands drive them.
+// The game's jobs, driven through the player's scenes as its commands drive them.
 public class GameTests : EngineTest
 {
 	const string Banner = "[ads] banner banner-unit (320x50, TopLeft) ";
@@ -19,7 +19,7 @@ public class GameTests : EngineTest
 	static AudioSource Music { get { return Find("Music").GetComponent<AudioSource>(); } }
 
 	[Fact]
-	public void P01_StartFillsTheSplashBarSetsUpAdsOnceAndLoadsTheMenu()
+	public void StartFillsTheSplashBarSetsUpAdsOnceAndLoadsTheMenu()
 	{
 		Scenes.Register();
 		Application.LoadLevel(0);
@@ -43,7 +43,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P02_MenuShowsCrowsMusicCashAndTheBannerLater()
+	public void MenuShowsCrowsMusicCashAndTheBannerLater()
 	{
 		PlayerPrefs.SetInt("totalCash", 300);
 		StartGame();
@@ -58,7 +58,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P03_SettingsToggleAndSaveSoundAndMusic()
+	public void SettingsToggleAndSaveSoundAndMusic()
 	{
 		StartGame();
 		Click("SettingsBtn");
@@ -81,7 +81,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P04_EscapeOpensTheQuitDialogNoClosesItYesQuits()
+	public void EscapeOpensTheQuitDialogNoClosesItYesQuits()
 	{
 		StartGame();
 		log.Clear();
@@ -102,7 +102,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P05_ShareMoreGamesAndFacebook()
+	public void ShareMoreGamesAndFacebook()
 	{
 		StartGame();
 		Click("ShareBtn");
@@ -114,7 +114,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P06_ControlDialogPicksTouchOrGamepadGyroAndSensitivity()
+	public void ControlDialogPicksTouchOrGamepadGyroAndSensitivity()
 	{
 		Host.Gyroscope = true;
 		StartGame();
@@ -150,7 +150,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P07_LevelSelectLocksSelectsAndSwapsPages()
+	public void LevelSelectLocksSelectsAndSwapsPages()
 	{
 		PlayerPrefs.SetInt("UnlockLevel", 3);
 		StartGame();
@@ -174,7 +174,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P08_StoreBrowsesBuysAndTurnsTheGun()
+	public void StoreBrowsesBuysAndTurnsTheGun()
 	{
 		PlayerPrefs.SetInt("totalCash", 1500);
 		StartGame();
@@ -213,7 +213,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P09_PlayGatesTheWeaponThenLoadsTheLevel()
+	public void PlayGatesTheWeaponThenLoadsTheLevel()
 	{
 		PlayerPrefs.SetInt("UnlockLevel", 4);
 		StartGame();
@@ -242,7 +242,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P10_HudTimerBlinksAndWeaponsFollowControlsAndGun()
+	public void HudTimerBlinksAndWeaponsFollowControlsAndGun()
 	{
 		StartGame();
 		PlayLevel(1);
@@ -273,7 +273,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P11_TouchAndGamepadAimShootAndZoom()
+	public void TouchAndGamepadAimShootAndZoom()
 	{
 		PlayerPrefs.SetInt("SMK-XS38", 1);
 		StartGame();
@@ -326,7 +326,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P12_CrowsPatrolDieFromABulletAndAreRemoved()
+	public void CrowsPatrolDieFromABulletAndAreRemoved()
 	{
 		PlayerPrefs.SetInt("UnlockLevel", 2);
 		StartGame();
@@ -349,7 +349,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P13_LevelCompleteUnlocksPaysAndShowsTheAd()
+	public void LevelCompleteUnlocksPaysAndShowsTheAd()
 	{
 		StartGame();
 		PlayLevel(1);
@@ -368,7 +368,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P13_TheLastLevelHasItsOwnCompletePanel()
+	public void TheLastLevelHasItsOwnCompletePanel()
 	{
 		PlayerPrefs.SetInt("UnlockLevel", 10);
 		PlayerPrefs.SetInt("KSVK-SNIPER-RIFLE", 1);
@@ -393,7 +393,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P14_TimeRunningOutFailsTheLevelOnce()
+	public void TimeRunningOutFailsTheLevelOnce()
 	{
 		StartGame();
 		PlayLevel(1);
@@ -410,7 +410,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P15_InGameButtonsPauseResumeRestartMenuNextAndFacebook()
+	public void InGameButtonsPauseResumeRestartMenuNextAndFacebook()
 	{
 		StartGame();
 		PlayLevel(1);
@@ -463,7 +463,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P16_MusicCrowCallsClicksAndDeathSounds()
+	public void MusicCrowCallsClicksAndDeathSounds()
 	{
 		PlayerPrefs.SetInt("UnlockLevel", 2);
 		StartGame();
@@ -495,7 +495,7 @@ public class GameTests : EngineTest
 	}
 
 	[Fact]
-	public void P17_RemoveAdsAsksTheStoreAndOnlyAPaidPurchaseTurnsAdsOff()
+	public void RemoveAdsAsksTheStoreAndOnlyAPaidPurchaseTurnsAdsOff()
 	{
 		StartGame();
 		Click("RemoveAdsBtn");
